@@ -2,12 +2,42 @@ using Microsoft.Reporting.WinForms;
 using System;
 using System.Data;
 using System.IO.Ports;
+using System.Resources;
 using System.Windows.Forms;
 
 namespace appRTU2
 {
     public partial class FormRTU2 : Form
     {
+        #region public FormRTU2(int[] iArrayOpcoes)
+
+        // The RTU's option codes. Elements 3 to 7 name the card in slots 1 to 5: 2 is an analog
+        // input card, 3 a digital input card and 6 a digital output card.
+        private int[] iArrayOpcoes;
+
+        public FormRTU2(int[] iArrayOpcoes)
+        {
+            this.iArrayOpcoes = iArrayOpcoes;
+
+            InitializeComponent();
+        }
+
+        #endregion
+
+        #region private string mTR(string sChave)
+
+        private static readonly ResourceManager rmIdioma = new ResourceManager("appRTU2.Idioma", typeof(FormRTU2).Assembly);
+
+        /// <summary>
+        /// Returns the text of a key in the current UI culture: Portuguese, Spanish or English.
+        /// </summary>
+        private string mTR(string sChave)
+        {
+            return rmIdioma.GetString(sChave);
+        }
+
+        #endregion
+
         #region private DataTable GetParameterization_Portugues_Espanhol_Ingles()
 
         /// <summary>
@@ -1032,6 +1062,20 @@ namespace appRTU2
 
             return dt;
         }
+        #endregion
+
+        #region private void btnRelatorio_Click(object sender, EventArgs e)
+
+        private void btnRelatorio_Click(object sender, EventArgs e)
+        {
+            DataTable dt = this.GetParameterization_Portugues_Espanhol_Ingles();
+
+            this.rvRelatorio.LocalReport.DataSources.Clear();
+            this.rvRelatorio.LocalReport.DataSources.Add(new ReportDataSource(dt.TableName, dt));
+            this.rvRelatorio.RefreshReport();
+            this.tabRTU2.SelectedTab = this.tabRelatorio;
+        }
+
         #endregion
     }
 }
