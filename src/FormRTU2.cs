@@ -190,7 +190,7 @@ namespace appRTU2
 
                 for (int i = 1; i <= 8; i++)
                 {
-                    dt.Rows.Add(iRow++, "", " ", " - " + mTR("EntradaDigital") + " " + i.ToString(), ((NumericUpDown)this.Controls.Find("nudSH2_NO" + i.ToString(), true)[0]).Value.ToString());
+                    dt.Rows.Add(iRow++, "", " ", " - " + mTR("EntradaDigital") + " " + i.ToString(), ((NumericUpDown)this.Controls.Find("nudSH3_NO" + i.ToString(), true)[0]).Value.ToString());
                 }
             }
 
