@@ -1011,7 +1011,7 @@ namespace appRTU2
             dt.Rows.Add(iRow++, "", "", mTR("ConfiguracaoRS485"), "");
             // Any state other than rdbDNP checked, including no selection at all, is reported as
             // MODBUS.
-            dt.Rows.Add(iRow++, "", " ", "   " + mTR("ProtocoloComunicacao"), System.Convert.ToBoolean(rdbDNP.Checked) ? "DNP3.0" : "MODBUS");
+            dt.Rows.Add(iRow++, "", " ", "   " + mTR("ProtocoloComunicacao"), rdbDNP.Checked ? "DNP3.0" : "MODBUS");
 
             // Each value group resets smValue first, so a value from the previous group never
             // carries into a row whose conditions all fail.
@@ -1021,13 +1021,13 @@ namespace appRTU2
             // automatic label and 1 to 6 map to fixed rates, so index 3 gives "9600 bps".
             // Reordering or inserting items in the combo changes the report with no error. An
             // index of -1, when nothing is selected, or one above 6 leaves Valor empty.
-            if (System.Convert.ToInt32(cmbVCS.SelectedIndex) == 0) smValue = mTR("Automatico");
-            if (System.Convert.ToInt32(cmbVCS.SelectedIndex) == 1) smValue = "2400 bps";
-            if (System.Convert.ToInt32(cmbVCS.SelectedIndex) == 2) smValue = "4800 bps";
-            if (System.Convert.ToInt32(cmbVCS.SelectedIndex) == 3) smValue = "9600 bps";
-            if (System.Convert.ToInt32(cmbVCS.SelectedIndex) == 4) smValue = "19200 bps";
-            if (System.Convert.ToInt32(cmbVCS.SelectedIndex) == 5) smValue = "38400 bps";
-            if (System.Convert.ToInt32(cmbVCS.SelectedIndex) == 6) smValue = "57600 bps";
+            if (cmbVCS.SelectedIndex == 0) smValue = mTR("Automatico");
+            if (cmbVCS.SelectedIndex == 1) smValue = "2400 bps";
+            if (cmbVCS.SelectedIndex == 2) smValue = "4800 bps";
+            if (cmbVCS.SelectedIndex == 3) smValue = "9600 bps";
+            if (cmbVCS.SelectedIndex == 4) smValue = "19200 bps";
+            if (cmbVCS.SelectedIndex == 5) smValue = "38400 bps";
+            if (cmbVCS.SelectedIndex == 6) smValue = "57600 bps";
             // The label row is added even when smValue is empty, so the speed line is always
             // present in the report.
             dt.Rows.Add(iRow++, "", " ", "   " + mTR("VelocidadeComunicacaoSerial"), smValue);
@@ -1035,8 +1035,8 @@ namespace appRTU2
             smValue = "";
             // Valor stays empty if neither button is checked. The Off test runs second, so it
             // decides the text if both ever read as checked.
-            if (System.Convert.ToBoolean(rdbPCAPOn.Checked)) smValue = mTR("Habilitado");
-            if (System.Convert.ToBoolean(rdbPCAPOff.Checked)) smValue = mTR("Desabilitado");
+            if (rdbPCAPOn.Checked) smValue = mTR("Habilitado");
+            if (rdbPCAPOff.Checked) smValue = mTR("Desabilitado");
             // As with the speed row, the label is written even when no value applies.
             dt.Rows.Add(iRow++, "", " ", "   " + mTR("ProtecaoContraAlteracaoParametros"), smValue);
 
@@ -1048,9 +1048,9 @@ namespace appRTU2
             // This follows the same rule as the speed combo. Indexes 0 to 2 map to the Nenhuma,
             // Par and Impar entries, and any other index leaves Valor empty. Keep this mapping in
             // step with the combo's item order.
-            if (System.Convert.ToInt32(cmbParidade.SelectedIndex) == 0) smValue = mTR("Nenhuma");
-            if (System.Convert.ToInt32(cmbParidade.SelectedIndex) == 1) smValue = mTR("Par");
-            if (System.Convert.ToInt32(cmbParidade.SelectedIndex) == 2) smValue = mTR("Impar");
+            if (cmbParidade.SelectedIndex == 0) smValue = mTR("Nenhuma");
+            if (cmbParidade.SelectedIndex == 1) smValue = mTR("Par");
+            if (cmbParidade.SelectedIndex == 2) smValue = mTR("Impar");
             dt.Rows.Add(iRow++, "", " ", "   " + mTR("ParidadeProtocoloComunicacao"), smValue);
             // The text box content is copied exactly as typed, so whatever is entered there
             // appears in the report.
